@@ -34,7 +34,10 @@ public class RondaTests
 
         Responder();
         for (int i = 0; i < 3; i++)
+        {
             Assert.Equal(juego.numerosCentro[i], juego.comparacion2[juego.numerosCentro2[i]]);
+            Assert.Equal("Numeros/" + juego.numerosCentro[i], Sprite(juego.numerosCentro2[i]));
+        }
         Anfitrion.Ejecutar("esperar 0.5");
         Assert.True(Activo("btnComprobar"));
         Anfitrion.Ejecutar("RandomNum.BtnComprobar");
