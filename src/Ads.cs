@@ -48,7 +48,7 @@ public class Ads : MonoBehaviour
     public void ResetIntertitial()
     {
         PlayerPrefs.SetInt("interstitialNum", 0);
-        // Logs the field, which still holds the last count read, not the 0 just stored.
+        interstitialNum = 0;
         Debug.Log("interstitialNum = " + interstitialNum);
     }
 

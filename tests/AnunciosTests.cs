@@ -1,0 +1,35 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+using static Ayuda;
+
+public class AnunciosTests
+{
+    [Fact]
+    public void CadaLimiteDeLlamadasMuestraUnInterstitialYLaCuentaVuelveACero()
+    {
+        Anfitrion.Iniciar(0, 0);
+        PlayerPrefs.SetInt("interstitialNum", 0);
+        Assert.DoesNotContain("ShowInterstitial", Salida("Ads.InterstitialSeconds", "Ads.InterstitialSeconds", "Ads.InterstitialSeconds"));
+        Assert.Contains("AdsManager.ShowInterstitial", Salida("Ads.InterstitialSeconds"));
+        Assert.Equal(0, PlayerPrefs.GetInt("interstitialNum", -1));
+        Assert.Contains("interstitialNum = 1", Salida("Ads.InterstitialSeconds"));
+        Assert.Equal(1, PlayerPrefs.GetInt("interstitialNum", -1));
+
+        Salida("Ads.InterstitialSeconds");
+        var reinicio = new StringReader(Salida("Ads.ResetIntertitial")).ReadLine();
+        Assert.Equal("interstitialNum = 0", reinicio);
+        Assert.Equal(0, PlayerPrefs.GetInt("interstitialNum", -1));
+    }
+
+    [Fact]
+    public void CadaBotonDeAnunciosLlegaAlAdsManager()
+    {
+        Anfitrion.Iniciar(0, 0);
+        var salida = Salida("Ads.ButtonShowBanner", "Ads.ButtonHideBanner", "Ads.ButtonDestroyBanner",
+            "Ads.ButtonShowInterstitial", "Ads.ButtonShowVideoIntertitial", "Ads.ButtonShowRewardedVideo");
+        foreach (var pedido in new[] { "ShowBanner", "HideBanner", "DestroyBanner", "ShowInterstitial", "ShowVideoAds", "ShowRewardedVideo" })
+            Assert.Contains("AdsManager." + pedido, salida);
+        Assert.Contains("rewarded video success ? ===> False", salida);
+    }
+}
