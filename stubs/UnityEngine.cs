@@ -120,6 +120,8 @@ namespace UnityEngine
         /// <summary>One frame: Start where not yet run, Update, then the coroutines that are due.</summary>
         public static void RunFrame(float seconds)
         {
+            // A coroutine started in this frame waits from the next one on.
+            var running = coroutines.ToList();
             Time.deltaTime = seconds;
             foreach (var script in ActiveScripts().Where(s => !s.started))
             {
@@ -128,7 +130,7 @@ namespace UnityEngine
             }
             foreach (var script in ActiveScripts())
                 Call(script, "Update", null);
-            foreach (var coroutine in coroutines.ToList())
+            foreach (var coroutine in running)
             {
                 coroutine.wait -= seconds;
                 if (coroutine.wait <= 0)

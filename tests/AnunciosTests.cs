@@ -1,4 +1,5 @@
 using System.IO;
+using GoogleMobileAds.Android;
 using UnityEngine;
 using Xunit;
 using static Ayuda;
@@ -31,5 +32,34 @@ public class AnunciosTests
         foreach (var pedido in new[] { "ShowBanner", "HideBanner", "DestroyBanner", "ShowInterstitial", "ShowVideoAds", "ShowRewardedVideo" })
             Assert.Contains("AdsManager." + pedido, salida);
         Assert.Contains("rewarded video success ? ===> False", salida);
+    }
+
+    [Fact]
+    public void BannerDelJuegoYPedidoDeInterstitial()
+    {
+        Anfitrion.Iniciar(0, 0);
+        Anfitrion.Ejecutar("RandomNum.Bannerfalse");
+        Assert.False(Activo("Banners0"));
+        Anfitrion.Ejecutar("RandomNum.BannerTrue");
+        Assert.True(Activo("Banners0"));
+        Assert.Contains("AdsManager.ShowInterstitial", Salida("RandomNum.ShowInterstitial"));
+    }
+
+    [Fact]
+    public void AdmobPideBannerEInterstitialAlEmpezarYMuestraElCargado()
+    {
+        var salida = Salida(() => Anfitrion.Iniciar(0, 0));
+        Assert.Contains("BannerView ca-app-pub-0000000000000000~0000000000 320x50 Bottom: LoadAd", salida);
+        Assert.Contains("InterstitialAd ca-app-pub-0000000000000000/0000000000: LoadAd", salida);
+        Assert.Contains("InterstitialAd ca-app-pub-0000000000000000/0000000000: Show", salida);
+        Assert.Contains("InterstitialAd ca-app-pub-0000000000000000/0000000000: Show", Salida("Admob.showInterstitialAd"));
+    }
+
+    [Fact]
+    public void ElSdkDeAnunciosSeIniciaConLaLlamadaJava()
+    {
+        var salida = Salida(() => MobileAdsClient.Instance.Initialize(Anfitrion.AppIdAdMob));
+        Assert.Contains("Java: com.google.android.gms.ads.MobileAds.initialize(com.unity3d.player.UnityPlayer.currentActivity, "
+            + Anfitrion.AppIdAdMob + ")", salida);
     }
 }
