@@ -92,13 +92,13 @@ public class Game : MonoBehaviour
 	{
 		// The checks are nested, so a later slot is tested only if every earlier one passes; any
 		// failure logs the same loss message.
-		positionC0 = (1 == 1 && numero == 5);
+		positionC0 = (1 == 1 && elemento[0] == 5);
         if (positionC0)
         {
-            positionC1 = (1 == 1 && numero == 3);
+            positionC1 = (1 == 1 && elemento[1] == 3);
             if (positionC1)
             {
-                positionC2 = (1 == 1 && numero == 9);
+                positionC2 = (1 == 1 && elemento[2] == 9);
                 if (positionC2)
                 {
                     Debug.Log("Ganaste el juego");
@@ -123,6 +123,8 @@ public class Game : MonoBehaviour
 	{
 		// establezco la posicion que la imagen elegira
 		imgNumeros[numero].GetComponent<RectTransform>().position = new Vector3(posImgNumeros[positionCircle].transform.position.x,posImgNumeros[positionCircle].transform.position.y,posImgNumeros[positionCircle].transform.position.z );
+		// elemento keeps the number placed in each slot, which Juego checks.
+		elemento[positionCircle] = numero;
 	}
 
 

@@ -591,7 +591,6 @@ public class RandomNum : MonoBehaviour
         // its count flag back to 0 and shows the sprite "Numeros/10".
         if (comparacion2[0] == 10)
         {
-            c0 = 1;
             PressBtnCenter(0);
         }
         else
@@ -608,7 +607,6 @@ public class RandomNum : MonoBehaviour
         if (comparacion2[1] == 10)
         {
             PressBtnCenter(1);
-            c1 = 1;
         }
         else
         {
@@ -624,7 +622,6 @@ public class RandomNum : MonoBehaviour
         if (comparacion2[2] == 10)
         {
             PressBtnCenter(2);
-            c2 = 1;
         }
         else
         {
@@ -640,7 +637,6 @@ public class RandomNum : MonoBehaviour
         if (comparacion2[3] == 10)
         {
             PressBtnCenter(3);
-            c3 = 1;
         }
         else
         {
@@ -656,7 +652,6 @@ public class RandomNum : MonoBehaviour
         if (comparacion2[4] == 10)
         {
             PressBtnCenter(4);
-            c4 = 1;
         }
         else
         {
@@ -673,7 +668,6 @@ public class RandomNum : MonoBehaviour
         if (comparacion2[5] == 10)
         {
             PressBtnCenter(5);
-            c5 = 1;
         }
         else
         {
@@ -688,7 +682,6 @@ public class RandomNum : MonoBehaviour
         if (comparacion2[6] == 10)
         {
             PressBtnCenter(6);
-            c6 = 1;
         }
         else
         {
@@ -704,7 +697,6 @@ public class RandomNum : MonoBehaviour
         if (comparacion2[7] == 10)
         {
             PressBtnCenter(7);
-            c7 = 1;
         }
         else
         {
@@ -738,6 +730,16 @@ public class RandomNum : MonoBehaviour
     }
 
     public void btnPressValor(int valor){
+        // The slot's flag is set by the value stored, not by opening the keypad: 10 leaves it empty.
+        int lleno = valor == 10 ? 0 : 1;
+        if (ValorCentro == 0) c0 = lleno;
+        else if (ValorCentro == 1) c1 = lleno;
+        else if (ValorCentro == 2) c2 = lleno;
+        else if (ValorCentro == 3) c3 = lleno;
+        else if (ValorCentro == 4) c4 = lleno;
+        else if (ValorCentro == 5) c5 = lleno;
+        else if (ValorCentro == 6) c6 = lleno;
+        else if (ValorCentro == 7) c7 = lleno;
         // tipoDeJuego 0 loads digit sprites; any other value loads emoticon sprites, named by the
         // same value under "Emoticones/".
         if (tipoDeJuego == 0)

@@ -18,6 +18,8 @@ public class PrototipoTests
             Assert.True((bool)typeof(Game).GetField("positionC" + slot).GetValue(game));
         }
         Assert.Contains("Perdiste, Intentalo denuevo", Salida("Game.BtnComprobar"));
+        Assert.Contains("Ganaste el juego", Salida("Game.numeroValor5", "Game.SelectPositionButton0", "Game.numeroValor3",
+            "Game.SelectPositionButton1", "Game.numeroValor9", "Game.SelectPositionButton2", "Game.BtnComprobar"));
     }
 
     class Receptor : MonoBehaviour

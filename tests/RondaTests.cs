@@ -107,9 +107,10 @@ public class RondaTests
             var bandera = typeof(RandomNum).GetField("c" + k);
             Anfitrion.Ejecutar("RandomNum.btnCenter" + k);
             Assert.True(Activo("btnTeclado"));
-            Assert.Equal(1, bandera.GetValue(juego));
+            Assert.Equal(0, bandera.GetValue(juego));
             Anfitrion.Ejecutar("RandomNum.btnPress" + k);
             Assert.False(Activo("btnTeclado"));
+            Assert.Equal(1, bandera.GetValue(juego));
             Assert.Equal(k, juego.comparacion2[k]);
             Assert.Equal("Numeros/" + k, Sprite(k));
             Anfitrion.Ejecutar("RandomNum.btnCenter" + k);
@@ -160,15 +161,17 @@ public class RondaTests
     public void ElBotonDeComprobarSoloSaleConExactamenteNSlotsLlenos()
     {
         var juego = EmpezarRonda(4);
-        var libre = Enumerable.Range(0, 8).Except(juego.numerosCentro2).First();
+        var libres = Enumerable.Range(0, 8).Except(juego.numerosCentro2).ToList();
         for (int i = 0; i < 3; i++)
             Poner(juego.numerosCentro2[i], juego.numerosCentro[i]);
+        Poner(libres[0], 10);
+        Anfitrion.Ejecutar("RandomNum.btnCenter" + libres[1]);
         Anfitrion.Ejecutar("esperar 0.5");
         Assert.False(Activo("btnComprobar"));
         Poner(juego.numerosCentro2[3], juego.numerosCentro[3]);
         Anfitrion.Ejecutar("esperar 0.5");
         Assert.True(Activo("btnComprobar"));
-        Poner(libre, 0);
+        Poner(libres[0], 0);
         Anfitrion.Ejecutar("esperar 0.5");
         Assert.False(Activo("btnComprobar"));
     }
