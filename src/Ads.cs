@@ -54,32 +54,32 @@ public class Ads : MonoBehaviour
 
     public void ButtonDestroyBanner()
     {
-		AppAdvisory.Ads.Singleton<AdsManager>.instance.DestroyBanner();
+		AdsManager.instance.DestroyBanner();
     }
 
     public void ButtonShowBanner()
     {
-        AppAdvisory.Ads.Singleton<AdsManager>.instance.ShowBanner();
+        AdsManager.instance.ShowBanner();
     }
 
     public void ButtonHideBanner()
     {
-        AppAdvisory.Ads.Singleton<AdsManager>.instance.HideBanner();
+        AdsManager.instance.HideBanner();
     }
 
     public void ButtonShowInterstitial()
     {
-        AppAdvisory.Ads.Singleton<AdsManager>.instance.ShowInterstitial();
+        AdsManager.instance.ShowInterstitial();
     }
 
     public void ButtonShowVideoIntertitial()
     {
-        AppAdvisory.Ads.Singleton<AdsManager>.instance.ShowVideoAds();
+        AdsManager.instance.ShowVideoAds();
     }
 
     public void ButtonShowRewardedVideo()
     {
-        AppAdvisory.Ads.Singleton<AdsManager>.instance.ShowRewardedVideo((obj) => {
+        AdsManager.instance.ShowRewardedVideo((obj) => {
             print("rewarded video success ? ===> " + obj);
         });
     }
