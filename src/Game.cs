@@ -92,13 +92,13 @@ public class Game : MonoBehaviour
 	{
 		// The checks are nested, so a later slot is tested only if every earlier one passes; any
 		// failure logs the same loss message.
-		positionC0 = (1 == 1 && elemento[0] == 5);
+		positionC0 = elemento[0] == 5;
         if (positionC0)
         {
-            positionC1 = (1 == 1 && elemento[1] == 3);
+            positionC1 = elemento[1] == 3;
             if (positionC1)
             {
-                positionC2 = (1 == 1 && elemento[2] == 9);
+                positionC2 = elemento[2] == 9;
                 if (positionC2)
                 {
                     Debug.Log("Ganaste el juego");
